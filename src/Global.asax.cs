@@ -8,6 +8,7 @@ namespace YieldExample
         {
             // Configure runs Register and then initializes the configuration once at startup.
             GlobalConfiguration.Configure(WebApiConfig.Register);
+            FilterConfig.RegisterGlobalFilters(System.Web.Mvc.GlobalFilters.Filters);
         }
     }
 }
